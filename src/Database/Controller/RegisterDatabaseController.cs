@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Data.Common;
+using System.IO;
 using System.Reflection;
 using IO_RS485.Database.Model;
 using System.Globalization;
@@ -16,10 +17,10 @@ namespace IO_RS485.Database.Controller
     {
         public static SQLiteConnection GetConnection()
         {
-            // The path is cut at the last backslash of the entry assembly location, so it needs a
-            // Windows-style path and an entry assembly.
-            SQLiteConnection Connection = new SQLiteConnection("Data Source=" + Assembly.GetEntryAssembly().Location.Substring(0, Assembly.GetEntryAssembly().Location.LastIndexOf(@"\"))
-                + "\\Database" + "\\RegistersDatabase.db" + ";Version=3;Page Size=1024;Password=DATABASE_PASSWORD;");
+            // The file lies in the Database folder beside the entry assembly, so it needs an entry
+            // assembly.
+            SQLiteConnection Connection = new SQLiteConnection("Data Source=" + Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "Database", "RegistersDatabase.db")
+                + ";Version=3;Page Size=1024;Password=DATABASE_PASSWORD;");
             return Connection;
         }
 
@@ -45,8 +46,8 @@ namespace IO_RS485.Database.Controller
             catch
             {
                 /* Initialises connection without password. */
-                Connection = new SQLiteConnection("Data Source=" + Assembly.GetEntryAssembly().Location.Substring(0, Assembly.GetEntryAssembly().Location.LastIndexOf(@"\"))
-                + "\\Database" + "\\RegistersDatabase.db" + ";Version=3;Page Size=1024;");
+                Connection = new SQLiteConnection("Data Source=" + Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "Database", "RegistersDatabase.db")
+                + ";Version=3;Page Size=1024;");
 
                 /* Opens connection. */
                 Connection.Open();
