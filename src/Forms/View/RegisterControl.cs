@@ -5,6 +5,7 @@ using IO_RS485.Database.Model;
 using IO_RS485.Extends;
 using IO_RS485.Forms.Model;
 using IO_RS485.Log.Controller;
+using IO_RS485.SQLite;
 using IO_RS485.Utils;
 using System;
 using System.Collections.Generic;
@@ -198,13 +199,13 @@ namespace IO_RS485.Forms.View
 
                 foreach (var Access in RegisterModel.AccessIDList)
                 {
-                    // An access ID of 1 means read-only. Every other ID is treated as read-write.
-                    RegisterNew.RegisterAccess.Add(Access == 1 ? Register.RegisterAccessType.RO : Register.RegisterAccessType.RW);
+                    // An access ID of 1 means READ. Every other ID is treated as WRITE.
+                    RegisterNew.RegisterAccess.Add(Access == 1 ? Register.RegisterAccessType.READ : Register.RegisterAccessType.WRITE);
                 }
 
                 RegisterNew.ReadInterval = RegisterModel.ReadInterval;
 
-                var RegisterBlock = RegisterBlockModelList.Find(x => x.BlockNumber == RegisterModel.BlockID);
+                var RegisterBlock = RegisterBlockModelList.Find(x => x.ID == RegisterModel.BlockID);
                 if (RegisterBlock != null)
                 {
                     // BlockNumber decides which registers are read together in one request. A
