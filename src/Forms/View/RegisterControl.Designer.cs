@@ -103,8 +103,8 @@ namespace IO_RS485.Forms.View
             this.tableLayoutPanelExtend1.Controls.Add(this.InputTLP, 0, 2);
             this.tableLayoutPanelExtend1.Controls.Add(this.tableLayoutPanelExtend7, 0, 1);
             this.tableLayoutPanelExtend1.Controls.Add(this.RegisterValuesL, 0, 0);
-            this.tableLayoutPanelExtend1.Controls.Add(this.WriteRegisterB, 0, 5);
-            this.tableLayoutPanelExtend1.Controls.Add(this.WriteRegisterTLP, 0, 4);
+            this.tableLayoutPanelExtend1.Controls.Add(this.WriteRegisterB, 0, 6);
+            this.tableLayoutPanelExtend1.Controls.Add(this.WriteRegisterTLP, 0, 5);
             this.tableLayoutPanelExtend1.Controls.Add(this.tableLayoutPanelExtend2, 0, 4);
             this.tableLayoutPanelExtend1.Controls.Add(this.flowLayoutPanelExtend2, 0, 3);
             this.tableLayoutPanelExtend1.Dock = System.Windows.Forms.DockStyle.Fill;
