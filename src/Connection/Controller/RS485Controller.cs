@@ -237,7 +237,7 @@ namespace IO_RS485.Connection.Controller
 
         public override bool SendAndReceiveCommand(byte[] Command)
         {
-            ResponseSize = 8;
+            ResponseSize = 9;
 
             if (SendCommand(Command) != ConnectionStatusEnum.Ready) return false;
             else if (ReceiveResponse() != ConnectionStatusEnum.Ready) return false;

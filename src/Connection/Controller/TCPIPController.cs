@@ -267,11 +267,12 @@ namespace IO_RS485.Connection.Controller
         #region Additional Methods
 
         /// <summary>
-        /// Write-style exchange with a fixed 8-byte reply.
+        /// Write-style exchange with a fixed 8-byte reply, in a buffer one byte longer since the
+        /// receive loop completes at Length - 1 bytes.
         /// </summary>
         public override bool SendAndReceiveCommand(byte[] Command)
         {
-            ResponseSize = 8;
+            ResponseSize = 9;
 
             if (SendCommand(Command) != ConnectionStatusEnum.Ready) return false;
             else if (ReceiveResponse() != ConnectionStatusEnum.Ready) return false;
