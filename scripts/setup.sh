@@ -4,7 +4,7 @@
 set -euo pipefail
 
 missing=()
-for package in mono-complete xvfb xauth sqlite3; do
+for package in mono-complete xvfb xauth sqlite3 socat gcc libc6-dev; do
     dpkg -s "$package" >/dev/null 2>&1 || missing+=("$package")
 done
 
