@@ -65,6 +65,67 @@ namespace IO_RS485.Tests
             OnUi(() => ((ToolStripMenuItem)Find<MenuStrip>("MainMS").Items[Menu]).DropDownItems[Item].PerformClick());
         }
 
+        public string Text(string Name)
+        {
+            return OnUi(() => Find<Control>(Name).Text);
+        }
+
+        public string Status
+        {
+            get { return OnUi(() => Find<StatusStrip>("MainSS").Items["StatusTSSL"].Text); }
+        }
+
+        /// <summary>
+        /// Polls Condition on the UI thread until it holds; fails after 20 seconds.
+        /// </summary>
+        public void WaitFor(Func<bool> Condition, string What)
+        {
+            DateTime Deadline = DateTime.Now.AddSeconds(20);
+            while (!OnUi(Condition))
+            {
+                if (DateTime.Now > Deadline)
+                    throw new TimeoutException("Waited in vain for " + What);
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>
+        /// Fills in the TCP/IP tab and presses Connect, as the user does.
+        /// </summary>
+        public void ConnectTcp(string Port, string LoginPassword = "1234", decimal Address = 254)
+        {
+            OnUi(() =>
+            {
+                Find<TabControl>("ConnectionTypeTC").SelectedIndex = 1;
+                Find<Control>("IPAddressTB").Text = "127.0.0.1";
+                Find<Control>("PortTB").Text = Port;
+                Find<Control>("LoginPasswordTB").Text = LoginPassword;
+                Find<NumericUpDown>("RS485AddressNUD").Value = Address;
+                Find<Button>("ConnectB").PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// Waits for the first read after connecting: it enables the register panel, which stays
+        /// disabled from the start and from each disconnect on, and shows the module's product ID.
+        /// </summary>
+        public void WaitForValues()
+        {
+            WaitFor(() => ((TableLayoutPanel)Find<Control>("MainTLP")).GetControlFromPosition(1, 0).Enabled
+                && Find<Control>("ProductIDValueL").Text == "42", "the registers to be shown");
+        }
+
+        public bool Connected
+        {
+            get { return OnUi(() => (string)Find<Button>("ConnectB").Tag == "1"); }
+        }
+
+        public void Disconnect()
+        {
+            if (Connected)
+                OnUi(() => Find<Button>("ConnectB").PerformClick());
+        }
+
         public void Dispose()
         {
             OnUi(Form.Close);
