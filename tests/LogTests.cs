@@ -88,7 +88,7 @@ namespace IO_RS485.Tests
 
             App.ClickMenu("ViewTSMI", "CommunicationLogControlTSMI");
             Func<string, ListViewItem> Entry = Message => App.OnUi(() => App.Find<ListView>("LogLV").Items.Cast<ListViewItem>()
-                .LastOrDefault(Item => Item.SubItems[2].Text.StartsWith(Message)));
+                .FirstOrDefault(Item => Item.SubItems[2].Text.StartsWith(Message)));
             App.WaitFor(() => Entry("Closing the TCP/IP connection") != null, "the disconnect in the log");
 
             Assert.Equal(new[] { "Information", "Sent", "Received" },

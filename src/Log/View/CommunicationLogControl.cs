@@ -9,7 +9,7 @@ using IO_RS485.Log.Model;
 namespace IO_RS485.Log.View
 {
     /// <summary>
-    /// Lists the communication log entries, newest last, each coloured by its type. The entries
+    /// Lists the communication log entries, newest first, each coloured by its type. The entries
     /// are taken from the controller on the UI thread by a timer.
     /// </summary>
     public partial class CommunicationLogControl : UserControl
@@ -65,15 +65,13 @@ namespace IO_RS485.Log.View
                     ResourceManager.GetString(Log.Type.Enum.ToString(), CultureInfo),
                     Log.Message });
                 Item.ForeColor = Log.Type.ColorByEnum(Log.Type.Enum);
-                LogLV.Items.Add(Item);
+                LogLV.Items.Insert(0, Item);
             }
             while (CommunicationLogController.TakeViewLog(out Log));
 
             while (LogLV.Items.Count > MAX_LOG_COUNT)
-                LogLV.Items.RemoveAt(0);
+                LogLV.Items.RemoveAt(LogLV.Items.Count - 1);
             LogLV.EndUpdate();
-
-            LogLV.EnsureVisible(LogLV.Items.Count - 1);
         }
     }
 }
