@@ -84,11 +84,15 @@ namespace IO_RS485
             ShowView((string)((ToolStripItem)sender).Tag);
         }
 
+        /// <summary>
+        /// The boxes are validated before this event, and a box whose password fails validation
+        /// cancels the close; the window closes all the same, and no later validation holds it.
+        /// </summary>
         private void IORS485FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Lets the window close while a password box holds text that fails validation.
             RegisterControl.FomrClose = true;
             RegisterControl.PasswordTextValidationDisable();
+            e.Cancel = false;
         }
 
         #region Status and progress

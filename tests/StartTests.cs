@@ -45,5 +45,20 @@ namespace IO_RS485.Tests
             App.ClickMenu("ViewTSMI", "RegisterControlTSMI");
             Assert.Same(Registers, RightView());
         }
+
+        [Fact]
+        public void InvalidPasswordInABoxDoesNotHoldTheWindowOpen()
+        {
+            Assert.True(App.OnUi(() =>
+            {
+                IORS485Form Window = new IORS485Form();
+                Window.Show();
+                ((TableLayoutPanel)Window.Controls.Find("MainTLP", true)[0]).GetControlFromPosition(1, 0).Enabled = true;
+                Window.Controls.Find("PasswordWriteTB", true)[0].Text = "ab!";
+
+                Window.Close();
+                return Window.IsDisposed;
+            }));
+        }
     }
 }
