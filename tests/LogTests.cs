@@ -27,31 +27,30 @@ namespace IO_RS485.Tests
         }
 
         /// <summary>
-        /// The lines of the newest input state log in the working directory, read while it may be
-        /// written.
+        /// The lines of each input state log in the working directory, oldest file first, read
+        /// while they may be written. A run starts a new file every minute it is started in.
         /// </summary>
-        private static string[] InputLogLines()
+        private static string[][] InputLogs()
         {
-            string Path = Directory.GetFiles(Directory.GetCurrentDirectory(), "IO-RS485_input_log_*.LOG").OrderBy(File.GetLastWriteTime).LastOrDefault();
-            if (Path == null)
-                return new string[0];
-
-            using (StreamReader Reader = new StreamReader(new FileStream(Path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), Encoding.Unicode))
-                return Reader.ReadToEnd().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            return Directory.GetFiles(Directory.GetCurrentDirectory(), "IO-RS485_input_log_*.LOG").OrderBy(File.GetLastWriteTime).Select(Path =>
+            {
+                using (StreamReader Reader = new StreamReader(new FileStream(Path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), Encoding.Unicode))
+                    return Reader.ReadToEnd().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            }).ToArray();
         }
 
         [Fact]
         public void InputChangesAreLoggedToTheWorkingDirectory()
         {
-            int Before = InputLogLines().Length;
+            int Before = InputLogs().Sum(Log => Log.Length);
             using (ModuleServer Server = new ModuleServer(new InputModule(254, "1234"), 0, null))
             {
                 App.ConnectTcp(Server.TcpPort.ToString());
-                App.WaitFor(() => InputLogLines().Length > Before + 2, "input changes in the log");
+                App.WaitFor(() => InputLogs().Sum(Log => Log.Length) > Before + 2, "input changes in the log");
             }
 
             Regex Line = new Regex(@"^(\d{4}\.\d{2}\.\d{2}\. \d{2}:\d{2}:\d{2}\tinput (0-15|16-31): old state:[01]{16}, new state:[01]{16}|\t - Input \d+ state changed: (0-->1|1-->0))$");
-            Assert.All(InputLogLines().Skip(Before), Entry => Assert.Matches(Line, Entry));
+            Assert.All(InputLogs().Last(), Entry => Assert.Matches(Line, Entry));
         }
 
         [Fact]
@@ -73,7 +72,7 @@ namespace IO_RS485.Tests
                 "\t - Input 1 state changed: 0-->1",
                 "input 16-31: old state:0000000000000000, new state:0000000000001000",
                 "\t - Input 19 state changed: 0-->1" },
-                InputLogLines().Skip(InputLogLines().Length - 8).Select(Entry => Entry.StartsWith("\t") ? Entry : Entry.Substring(Entry.IndexOf('\t') + 1)));
+                InputLogs().Last().Skip(InputLogs().Last().Length - 8).Select(Entry => Entry.StartsWith("\t") ? Entry : Entry.Substring(Entry.IndexOf('\t') + 1)));
         }
 
         [Fact]
