@@ -10,6 +10,12 @@ namespace IO_RS485
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                // The views not shown at the moment are not among the form's controls.
+                foreach (IO_RS485.Forms.Container.ViewHolder View in Views)
+                    View.UserControl.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -22,6 +28,9 @@ namespace IO_RS485
             this.RegisterControlTSMI = new System.Windows.Forms.ToolStripMenuItem();
             this.CommunicationLogControlTSMI = new System.Windows.Forms.ToolStripMenuItem();
             this.AboutControlTSMI = new System.Windows.Forms.ToolStripMenuItem();
+            this.LanguageTSMI = new System.Windows.Forms.ToolStripMenuItem();
+            this.EnglishTSMI = new System.Windows.Forms.ToolStripMenuItem();
+            this.HungarianTSMI = new System.Windows.Forms.ToolStripMenuItem();
             this.MainTLP = new IO_RS485.Extends.TableLayoutPanelExtend();
             this.MainSS = new System.Windows.Forms.StatusStrip();
             this.StatusTSSL = new System.Windows.Forms.ToolStripStatusLabel();
@@ -33,7 +42,8 @@ namespace IO_RS485
             // MainMS
             // 
             this.MainMS.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ViewTSMI});
+            this.ViewTSMI,
+            this.LanguageTSMI});
             this.MainMS.Location = new System.Drawing.Point(0, 0);
             this.MainMS.Name = "MainMS";
             this.MainMS.Size = new System.Drawing.Size(1600, 24);
@@ -72,6 +82,31 @@ namespace IO_RS485
             this.AboutControlTSMI.Tag = "AboutControl";
             this.AboutControlTSMI.Text = "About";
             this.AboutControlTSMI.Click += new System.EventHandler(this.ViewClick);
+            // 
+            // LanguageTSMI
+            // 
+            this.LanguageTSMI.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.EnglishTSMI,
+            this.HungarianTSMI});
+            this.LanguageTSMI.Name = "LanguageTSMI";
+            this.LanguageTSMI.Size = new System.Drawing.Size(71, 20);
+            this.LanguageTSMI.Text = "Language";
+            // 
+            // EnglishTSMI
+            // 
+            this.EnglishTSMI.Name = "EnglishTSMI";
+            this.EnglishTSMI.Size = new System.Drawing.Size(180, 22);
+            this.EnglishTSMI.Tag = "English";
+            this.EnglishTSMI.Text = "English";
+            this.EnglishTSMI.Click += new System.EventHandler(this.LanguageClick);
+            // 
+            // HungarianTSMI
+            // 
+            this.HungarianTSMI.Name = "HungarianTSMI";
+            this.HungarianTSMI.Size = new System.Drawing.Size(180, 22);
+            this.HungarianTSMI.Tag = "Hungarian";
+            this.HungarianTSMI.Text = "Magyar";
+            this.HungarianTSMI.Click += new System.EventHandler(this.LanguageClick);
             // 
             // MainTLP
             // 
@@ -136,6 +171,9 @@ namespace IO_RS485
         private System.Windows.Forms.ToolStripMenuItem RegisterControlTSMI;
         private System.Windows.Forms.ToolStripMenuItem CommunicationLogControlTSMI;
         private System.Windows.Forms.ToolStripMenuItem AboutControlTSMI;
+        private System.Windows.Forms.ToolStripMenuItem LanguageTSMI;
+        private System.Windows.Forms.ToolStripMenuItem EnglishTSMI;
+        private System.Windows.Forms.ToolStripMenuItem HungarianTSMI;
         private IO_RS485.Extends.TableLayoutPanelExtend MainTLP;
         private System.Windows.Forms.StatusStrip MainSS;
         private System.Windows.Forms.ToolStripStatusLabel StatusTSSL;
