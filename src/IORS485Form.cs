@@ -25,6 +25,7 @@ namespace IO_RS485
         private List<ViewHolder> Views = new List<ViewHolder>();
         private ConnectionControl ConnectionControl;
         private RegisterControl RegisterControl;
+        private string LastState = "";
 
         public IORS485Form()
         {
@@ -88,6 +89,22 @@ namespace IO_RS485
         /// The boxes are validated before this event, and a box whose password fails validation
         /// cancels the close; the window closes all the same, and no later validation holds it.
         /// </summary>
+        /// <summary>
+        /// Stores the chosen language, makes it the UI thread's culture and reloads every text;
+        /// the views hand the new culture on to the threads that log.
+        /// </summary>
+        private void LanguageClick(object sender, EventArgs e)
+        {
+            SettingsGeneralController.LoadLanguage((SettingsGeneralController.LanguageEnum)Enum.Parse(typeof(SettingsGeneralController.LanguageEnum), (string)((ToolStripItem)sender).Tag));
+            CultureInfo = CultureInfo.CurrentCulture;
+
+            foreach (ViewHolder View in Views)
+                View.ReloadResources(CultureInfo);
+
+            LoadResources();
+            StateChangedEventCallback(LastState);
+        }
+
         private void IORS485FormClosing(object sender, FormClosingEventArgs e)
         {
             RegisterControl.FomrClose = true;
@@ -109,6 +126,7 @@ namespace IO_RS485
                 return;
             }
 
+            LastState = State;
             string[] StateParts = State.Split(';');
             string StateText = ResourceManager.GetString(StateParts[0], CultureInfo);
 

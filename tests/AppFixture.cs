@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using IO_RS485.Database.Controller;
+using IO_RS485.Settings.Controller;
 using IO_RS485.Tests;
 using Xunit;
 
@@ -23,6 +24,8 @@ namespace IO_RS485.Tests
         public AppFixture()
         {
             RegisterDatabaseController.Encrypt();
+            // The tests start in English, whatever language an interrupted run left stored.
+            SettingsGeneralController.Instance.LoadLanguage(SettingsGeneralController.LanguageEnum.English);
 
             ManualResetEventSlim Shown = new ManualResetEventSlim();
             UiThread = new Thread(() =>

@@ -58,7 +58,7 @@ namespace IO_RS485.Settings.Controller
             UserSettings.Language = LanguageEnum.ToString();
             SaveUserSettings();
 
-            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo(LanguageEnum == LanguageEnum.Hungarian ? "hu-HU" : "en-US");
         }
 
         public void LoadGeneralSettings(List<Control> Controls)
@@ -110,7 +110,8 @@ namespace IO_RS485.Settings.Controller
 
         public enum LanguageEnum
         {
-            English
+            English,
+            Hungarian
         }
     }
 }
