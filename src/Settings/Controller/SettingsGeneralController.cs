@@ -34,7 +34,6 @@ namespace IO_RS485.Settings.Controller
 
         private SettingsGeneralController()
         {
-            SettingsGeneralControllerRefresh();
         }
 
         /// <summary>
