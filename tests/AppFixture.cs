@@ -79,6 +79,16 @@ namespace IO_RS485.Tests
         }
 
         /// <summary>
+        /// Waits for the status bar to show Text: a controller's thread sets it after the state that
+        /// the connect waits for.
+        /// </summary>
+        public void WaitForStatus(string Text)
+        {
+            WaitFor(() => Find<StatusStrip>("MainSS").Items["StatusTSSL"].Text.IndexOf(Text, StringComparison.OrdinalIgnoreCase) >= 0,
+                "the status to show " + Text);
+        }
+
+        /// <summary>
         /// Polls Condition on the UI thread until it holds; fails after 20 seconds.
         /// </summary>
         public void WaitFor(Func<bool> Condition, string What)

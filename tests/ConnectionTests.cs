@@ -75,7 +75,7 @@ namespace IO_RS485.Tests
             {
                 App.ConnectTcp(Server.TcpPort.ToString());
                 Assert.Equal("Disconnect", App.Text("ConnectB"));
-                Assert.Equal("Connected over TCP/IP", App.Status);
+                App.WaitForStatus("Connected over TCP/IP");
 
                 App.WaitForValues();
                 Assert.Equal(new[] { "1234", "42", "1.2.3", "1.4.5", "192", "10", "30", "60" },
@@ -112,7 +112,7 @@ namespace IO_RS485.Tests
                     App.Find<NumericUpDown>("RS485AddressNUD").Value = 254;
                     App.Find<Button>("ConnectB").PerformClick();
                 });
-                Assert.Equal("Connected over RS485", App.Status);
+                App.WaitForStatus("Connected over RS485");
 
                 App.WaitForValues();
                 Assert.Equal("1.4.5", App.Text("FWVersionValueL"));
@@ -133,11 +133,11 @@ namespace IO_RS485.Tests
             Listener.Stop();
 
             App.ConnectTcp(Unused);
-            Assert.Contains("refused", App.Status, StringComparison.OrdinalIgnoreCase);
+            App.WaitForStatus("refused");
             Assert.Equal("Connect", App.Text("ConnectB"));
 
             App.ConnectTcp("50x0");
-            Assert.Contains("format", App.Status, StringComparison.OrdinalIgnoreCase);
+            App.WaitForStatus("format");
             Assert.False(App.Connected);
 
             // Over 15 characters: the error mark, and no attempt at all.

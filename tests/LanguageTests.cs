@@ -48,7 +48,7 @@ namespace IO_RS485.Tests
                 using (ModuleServer Server = new ModuleServer(new InputModule(254, "1234"), 0, null))
                 {
                     App.ConnectTcp(Server.TcpPort.ToString());
-                    Assert.Equal("Csatlakozva TCP/IP-n", App.Status);
+                    App.WaitForStatus("Csatlakozva TCP/IP-n");
                     App.Disconnect();
                 }
                 App.ClickMenu("ViewTSMI", "CommunicationLogControlTSMI");

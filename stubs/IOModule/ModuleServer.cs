@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Threading;
 
 namespace IOModule
@@ -18,6 +19,7 @@ namespace IOModule
         private readonly TcpListener Listener;
         private readonly FileStream Serial;
         private readonly List<IDisposable> Clients = new List<IDisposable>();
+        private volatile bool Stopped;
 
         /// <summary>
         /// The TCP port served, the one asked for or, for 0, the one the system chose.
@@ -43,7 +45,11 @@ namespace IOModule
             if (SerialPath != null)
             {
                 Serial = new FileStream(SerialPath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
-                Start(() => Serve(Serial));
+                Start(() =>
+                {
+                    using (Serial)
+                        Serve(Serial, SerialReadable);
+                });
             }
         }
 
@@ -61,7 +67,7 @@ namespace IOModule
                     TcpClient Client = Listener.AcceptTcpClient();
                     lock (Clients)
                         Clients.Add(Client);
-                    Start(() => Serve(Client.GetStream()));
+                    Start(() => Serve(Client.GetStream(), null));
                 }
             }
             catch (SocketException)
@@ -73,11 +79,37 @@ namespace IOModule
             }
         }
 
+        [StructLayout(LayoutKind.Sequential)]
+        private struct PollFd
+        {
+            public int Fd;
+            public short Events;
+            public short Revents;
+        }
+
+        private const short POLLIN = 1;
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern int poll([In, Out] PollFd[] Fds, uint Count, int Timeout);
+
         /// <summary>
-        /// Answers the frames in the byte stream. A window of eight bytes that gets no answer moves
+        /// Waits up to a tenth of a second for the serial line to have bytes to read. The line's own
+        /// thread closes it once Dispose stops the server: Mono restarts a read that a signal breaks
+        /// on the same descriptor number, so a close under a blocked read would make that read take
+        /// the bytes of the next file opened.
+        /// </summary>
+        private bool SerialReadable()
+        {
+            PollFd[] Fds = { new PollFd { Fd = (int)Serial.SafeFileHandle.DangerousGetHandle(), Events = POLLIN } };
+            return poll(Fds, 1, 100) > 0;
+        }
+
+        /// <summary>
+        /// Answers the frames in the byte stream, reading only when Readable (if any) says so, until
+        /// the stream ends or the server stops. A window of eight bytes that gets no answer moves
         /// on by one byte, which finds the next frame after noise or a frame for another module.
         /// </summary>
-        private void Serve(Stream Stream)
+        private void Serve(Stream Stream, Func<bool> Readable)
         {
             List<byte> Received = new List<byte>();
             byte[] Buffer = new byte[256];
@@ -85,8 +117,13 @@ namespace IOModule
 
             try
             {
-                while ((Count = Stream.Read(Buffer, 0, Buffer.Length)) > 0)
+                while (!Stopped)
                 {
+                    if (Readable != null && !Readable())
+                        continue;
+                    if ((Count = Stream.Read(Buffer, 0, Buffer.Length)) <= 0)
+                        break;
+
                     for (int Idx = 0; Idx < Count; Idx++)
                         Received.Add(Buffer[Idx]);
 
@@ -114,11 +151,10 @@ namespace IOModule
 
         public void Dispose()
         {
+            Stopped = true;
             TickTimer.Dispose();
             if (Listener != null)
                 Listener.Stop();
-            if (Serial != null)
-                Serial.Dispose();
             lock (Clients)
                 Clients.ForEach(Client => Client.Dispose());
         }
