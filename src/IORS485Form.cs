@@ -86,10 +86,6 @@ namespace IO_RS485
         }
 
         /// <summary>
-        /// The boxes are validated before this event, and a box whose password fails validation
-        /// cancels the close; the window closes all the same, and no later validation holds it.
-        /// </summary>
-        /// <summary>
         /// Stores the chosen language, makes it the UI thread's culture and reloads every text;
         /// the views hand the new culture on to the threads that log.
         /// </summary>
@@ -105,6 +101,10 @@ namespace IO_RS485
             StateChangedEventCallback(LastState);
         }
 
+        /// <summary>
+        /// The boxes are validated before this event, and a box whose password fails validation
+        /// cancels the close; the window closes all the same, and no later validation holds it.
+        /// </summary>
         private void IORS485FormClosing(object sender, FormClosingEventArgs e)
         {
             RegisterControl.FomrClose = true;
