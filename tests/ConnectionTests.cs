@@ -151,6 +151,32 @@ namespace IO_RS485.Tests
         }
 
         [Fact]
+        public void DisconnectWhileAReplyIsDueClosesTheConnection()
+        {
+            // A module that takes the first request and never answers.
+            TcpListener Listener = new TcpListener(IPAddress.Loopback, 0);
+            Listener.Start();
+            try
+            {
+                App.ConnectTcp(((IPEndPoint)Listener.LocalEndpoint).Port.ToString());
+                using (Socket Device = Listener.AcceptSocket())
+                {
+                    Device.ReceiveTimeout = 20000;
+                    Assert.True(Device.Receive(new byte[256]) > 0);
+
+                    App.Disconnect();
+                    Assert.Equal("Connect", App.Text("ConnectB"));
+                    Device.ReceiveTimeout = 1000;
+                    Assert.Equal(0, Device.Receive(new byte[256]));
+                }
+            }
+            finally
+            {
+                Listener.Stop();
+            }
+        }
+
+        [Fact]
         public void DisconnectStopsReadingAndANewConnectWorks()
         {
             using (ModuleServer Server = new ModuleServer(new InputModule(254, "1234"), 0, null))

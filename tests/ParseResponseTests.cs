@@ -18,8 +18,12 @@ namespace IO_RS485.Tests
                 InitBaseController(null, CultureInfo.InvariantCulture);
             }
 
+            /// <summary>
+            /// Checks Response as the reply to a write, whose reply is 8 bytes long.
+            /// </summary>
             public ParseResponseResultEnum Parse(byte[] Command, byte[] Response)
             {
+                ResponseSize = 8;
                 this.Command = Command;
                 this.Response = Response;
                 return ParseResponse();
@@ -57,16 +61,17 @@ namespace IO_RS485.Tests
             ResponseCheck Check = new ResponseCheck();
             byte[] Write = Frame(8, 0xFE, 0x06, 0x00, 0x17, 0x00, 0x5A);
 
-            Assert.Equal(BaseController.ParseResponseResultEnum.OK, Check.Parse(Write, Frame(9, 0xFE, 0x06, 0x00, 0x17, 0x00, 0x5A)));
+            Assert.Equal(BaseController.ParseResponseResultEnum.OK, Check.Parse(Write, Frame(8, 0xFE, 0x06, 0x00, 0x17, 0x00, 0x5A)));
 
-            byte[] Corrupted = Frame(9, 0xFE, 0x06, 0x00, 0x17, 0x00, 0x5A);
+            byte[] Corrupted = Frame(8, 0xFE, 0x06, 0x00, 0x17, 0x00, 0x5A);
             Corrupted[5] = 0x5B;
             Assert.Equal(BaseController.ParseResponseResultEnum.ChecksumError, Check.Parse(Write, Corrupted));
 
-            // A Modbus exception reply (address, 0x86, code) is shorter than the request.
+            // A Modbus exception reply (address, 0x86, code) is shorter than a write's reply.
             Assert.Equal(BaseController.ParseResponseResultEnum.ResponseLengthError, Check.Parse(Write, Frame(6, 0xFE, 0x86, 0x02)));
 
-            Assert.Equal(BaseController.ParseResponseResultEnum.ResponseError, Check.Parse(Write, Frame(9, 0xFE, 0x06, 0x00, 0x17, 0xFF, 0xA5)));
+            Assert.Equal(BaseController.ParseResponseResultEnum.ResponseError, Check.Parse(Write, Frame(8, 0xFE, 0x03, 0x00, 0x17, 0x00, 0x5A)));
+            Assert.Equal(BaseController.ParseResponseResultEnum.ErrorCode, Check.Parse(Write, Frame(8, 0xFE, 0x06, 0x00, 0x17, 0xFF, 0xA5)));
         }
     }
 }

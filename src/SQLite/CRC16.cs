@@ -31,8 +31,7 @@ namespace IO_RS485.SQLite
         }
 
         /// <summary>
-        /// A frame followed by its own CRC gives a remainder of 0, and so do any zero bytes after
-        /// it, such as the spare byte the controllers allocate beyond the frame.
+        /// A frame followed by its own CRC gives a remainder of 0.
         /// </summary>
         public static bool CheckCRC16(byte[] Response)
         {

@@ -83,7 +83,11 @@ namespace IO_RS485.Connection.Controller
 
 		#region Other Variables
 		
-        public ConnectionStatusEnum ConnectionStatus { get; set; }
+        // Volatile: callers and the handler thread spin on it, so every read must see the other
+        // thread's last write.
+        private volatile ConnectionStatusEnum connectionStatus;
+
+        public ConnectionStatusEnum ConnectionStatus { get { return connectionStatus; } set { connectionStatus = value; } }
 
 		protected IORS485Form IORS485Form;
         protected CultureInfo CultureInfo;
@@ -204,10 +208,10 @@ namespace IO_RS485.Connection.Controller
 				}
 				
 				//! Antwortlänge
-				if (Response.Length < this.Command.Length)
+				if (Response.Length < ResponseSize)
 				{
-					// Compared with the command length, not ResponseSize, so a short reply passes
-					// if it is at least as long as the request.
+					// Compared with the reply length the exchange expects, not the request's: a
+					// one-register read reply (7 bytes) is shorter than its request.
 					ExitStatus = ParseResponseResultEnum.ResponseLengthError;
 					break;
 				}
@@ -227,7 +231,7 @@ namespace IO_RS485.Connection.Controller
 					// A reply whose bytes 4 and 5 are the bit-inverse of the request's is taken as
 					// a device error code. Example: command byte 0x12 answered with 0xED. Needs at
 					// least 6 bytes in both frames.
-					ExitStatus = ParseResponseResultEnum.ResponseError;
+					ExitStatus = ParseResponseResultEnum.ErrorCode;
 					break;
 				}
 				break;

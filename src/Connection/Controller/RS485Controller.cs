@@ -162,14 +162,13 @@ namespace IO_RS485.Connection.Controller
                                 if (RS485Port.BytesToRead > 0)
                                 {
                                     RecBufferCount = RS485Port.Read(RecBuffer, 0, RecBuffer.Length);
-                                    // Same per-read cap to Length - 1 as the TCP path, with the
-                                    // same overrun risk on later chunks.
-                                    if (RecBufferCount >= Response.Length) RecBufferCount = Response.Length - 1;
+                                    // Same cap to the room left in Response as the TCP path.
+                                    if (RecBufferCount > Response.Length - RecBufferCountTotal) RecBufferCount = Response.Length - RecBufferCountTotal;
                                     Array.Copy(RecBuffer, 0, Response, RecBufferCountTotal, RecBufferCount);
 
                                     RecBufferCountTotal += RecBufferCount;
                                     //* Response complete?
-                                    if (RecBufferCountTotal >= Response.Length - 1)
+                                    if (RecBufferCountTotal >= Response.Length)
                                     {
                                         RecResponseSuccess = true;
 
@@ -237,7 +236,7 @@ namespace IO_RS485.Connection.Controller
 
         public override bool SendAndReceiveCommand(byte[] Command)
         {
-            ResponseSize = 9;
+            ResponseSize = 8;
 
             if (SendCommand(Command) != ConnectionStatusEnum.Ready) return false;
             else if (ReceiveResponse() != ConnectionStatusEnum.Ready) return false;
@@ -248,8 +247,8 @@ namespace IO_RS485.Connection.Controller
 
         public override bool SendAndReceiveCommand(byte[] Command, int ReadSize)
         {
-            // 2 bytes per value plus 6 bytes of frame. Example: ReadSize 10 gives 26.
-            ResponseSize = (ReadSize * 2) + 6;
+            // 2 bytes per value plus 5 bytes of frame. Example: ReadSize 10 gives 25.
+            ResponseSize = (ReadSize * 2) + 5;
 
             if (SendCommand(Command) != ConnectionStatusEnum.Ready) return false;
             else if (ReceiveResponse() != ConnectionStatusEnum.Ready) return false;

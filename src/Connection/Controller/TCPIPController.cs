@@ -139,8 +139,8 @@ namespace IO_RS485.Connection.Controller
 
                             ConnectionStatus = ConnectionStatusEnum.Ready;
                         }
-                        // Exceptionhandling
-                        catch (TimeoutException)
+                        // Exceptionhandling: a socket reports a send timeout as TimedOut.
+                        catch (SocketException SEX) when (SEX.SocketErrorCode == SocketError.TimedOut)
                         {
                             CommunicationLogController.AddLog(0, string.Format("{0}", ResourceManager.GetString("SendTimeoutError", CultureInfo)), true);
                             ConnectionStatus = ConnectionStatusEnum.SendTimeout;
@@ -160,16 +160,14 @@ namespace IO_RS485.Connection.Controller
                             RecBufferCountTotal = 0;
 
                             RecBuffer = new byte[MAX_BUFFER_SIZE];
-                            // One byte more than is counted as complete: completion is reached at
-                            // Length - 1 bytes.
                             Response = new byte[ResponseSize];
 
-                            // TickCount wraps about every 24.9 days; near the wrap this comparison
-                            // can misfire.
+                            // The elapsed time is a difference, which stays right when TickCount
+                            // wraps (about every 24.9 days).
                             int StartTickCount = Environment.TickCount;
                             while (true)
                             {
-                                if (Environment.TickCount >= StartTickCount + RecResponseTimeout)
+                                if (Environment.TickCount - StartTickCount >= RecResponseTimeout)
                                 {
                                     throw new TimeoutException();
                                 }
@@ -180,14 +178,13 @@ namespace IO_RS485.Connection.Controller
                                     {
                                         if ((RecBufferCount = TCPIPSocket.Receive(RecBuffer, RecBuffer.Length, SocketFlags.None)) > 0)
                                         {
-                                            // A single read is capped at Length - 1 bytes. The
-                                            // copy offset is not reduced, so a later chunk can
-                                            // overrun Response and throw, which ends in NotReady.
-                                            if (RecBufferCount >= Response.Length) RecBufferCount = Response.Length - 1;
+                                            // A read is capped at the room left in Response, so
+                                            // bytes beyond the reply are dropped.
+                                            if (RecBufferCount > Response.Length - RecBufferCountTotal) RecBufferCount = Response.Length - RecBufferCountTotal;
                                             Array.Copy(RecBuffer, 0, Response, RecBufferCountTotal, RecBufferCount);
 
                                             RecBufferCountTotal += RecBufferCount;
-                                            if (RecBufferCountTotal >= Response.Length - 1)
+                                            if (RecBufferCountTotal >= Response.Length)
                                             {
                                                 RecResponseSuccess = true;
 
@@ -196,12 +193,12 @@ namespace IO_RS485.Connection.Controller
                                                 break;
                                             }
                                         }
-                                        // Lets another thread abort the wait by changing the
-                                        // state.
-                                        if (ConnectionStatus != ConnectionStatusEnum.RecResponse) break;
                                     }
                                     else
                                         Thread.Sleep(1);
+                                    // Lets another thread abort the wait by changing the state,
+                                    // whether or not data came.
+                                    if (ConnectionStatus != ConnectionStatusEnum.RecResponse) break;
                                 }
                                 catch (SocketException SEX)
                                 {
@@ -267,12 +264,11 @@ namespace IO_RS485.Connection.Controller
         #region Additional Methods
 
         /// <summary>
-        /// Write-style exchange with a fixed 8-byte reply, in a buffer one byte longer since the
-        /// receive loop completes at Length - 1 bytes.
+        /// Write-style exchange with a fixed 8-byte reply.
         /// </summary>
         public override bool SendAndReceiveCommand(byte[] Command)
         {
-            ResponseSize = 9;
+            ResponseSize = 8;
 
             if (SendCommand(Command) != ConnectionStatusEnum.Ready) return false;
             else if (ReceiveResponse() != ConnectionStatusEnum.Ready) return false;
@@ -283,9 +279,9 @@ namespace IO_RS485.Connection.Controller
 
         public override bool SendAndReceiveCommand(byte[] Command, int ReadSize)
         {
-            // Read of ReadSize 16-bit values: 2 bytes each plus 6 bytes of frame. Example:
-            // ReadSize 4 gives 14.
-            ResponseSize = (ReadSize * 2) + 6;
+            // Read of ReadSize 16-bit values: 2 bytes each plus 5 bytes of frame. Example:
+            // ReadSize 4 gives 13.
+            ResponseSize = (ReadSize * 2) + 5;
 
             if (SendCommand(Command) != ConnectionStatusEnum.Ready) return false;
             else if (ReceiveResponse() != ConnectionStatusEnum.Ready) return false;
