@@ -3,7 +3,10 @@ using System.Collections;
 using System.Globalization;
 using System.Linq;
 using System.Resources;
+using System.Threading;
 using System.Windows.Forms;
+using IO_RS485.Connection.View;
+using IO_RS485.Forms.View;
 using IO_RS485.Settings.Controller;
 using IOModule;
 using Xunit;
@@ -63,6 +66,28 @@ namespace IO_RS485.Tests
                 App.ClickMenu("ViewTSMI", "RegisterControlTSMI");
             }
             Assert.Equal(new[] { "Connect", "Register values:" }, new[] { "ConnectB", "RegisterValuesL" }.Select(App.Text));
+        }
+
+        [Fact]
+        public void AViewReloadsInTheLanguageItIsGivenNotTheThreadsOne()
+        {
+            App.ClickMenu("ViewTSMI", "RegisterControlTSMI");
+            try
+            {
+                App.OnUi(() =>
+                {
+                    Assert.NotEqual("hu", Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName);
+                    TableLayoutPanel Views = App.Find<TableLayoutPanel>("MainTLP");
+                    ((ConnectionControl)Views.GetControlFromPosition(0, 0)).ReloadResources(new CultureInfo("hu-HU"));
+                    ((RegisterControl)Views.GetControlFromPosition(1, 0)).ReloadResources(new CultureInfo("hu-HU"));
+                });
+                Assert.Equal(new[] { "Kapcsolat paraméterei", "Regiszterértékek:", "Bemenetek állapota 0 - 7" },
+                    new[] { "ConnectionTypeL", "RegisterValuesL", "InputIntervalL" }.Select(App.Text));
+            }
+            finally
+            {
+                App.ClickMenu("LanguageTSMI", "EnglishTSMI");
+            }
         }
 
         [Fact]

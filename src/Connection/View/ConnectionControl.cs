@@ -69,7 +69,7 @@ namespace IO_RS485.Connection.View
             }
 
             System.Resources.ResourceSet ResourceSet;
-            ResourceSet = ResourceManager.GetResourceSet(CultureInfo.CurrentCulture, true, true);
+            ResourceSet = ResourceManager.GetResourceSet(this.CultureInfo, true, true);
             foreach (System.Collections.DictionaryEntry Item in ResourceSet)
             {
                 foreach (Control Control in ConnectionTypeControls)

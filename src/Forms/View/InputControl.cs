@@ -51,7 +51,7 @@ namespace IO_RS485.Forms.View
             Assembly = Assembly.Load("IO_RS485");
             ResourceManager = new ResourceManager("IO_RS485.Language.MainForm.MainForm", Assembly);
 
-            var _reseSet = ResourceManager.GetResourceSet(CultureInfo.CurrentCulture, true, true);
+            var _reseSet = ResourceManager.GetResourceSet(this.CultureInfo, true, true);
             foreach (System.Collections.DictionaryEntry _entry in _reseSet)
             {
                 foreach (Control _control in InputControlItems)

@@ -252,9 +252,9 @@ namespace IO_RS485.Forms.View
         {
             Assembly = Assembly.Load("IO_RS485");
             ResourceManager = new ResourceManager("IO_RS485.Language.MainForm.MainForm", Assembly);
-            // Uses the thread's current UI culture, not the CultureInfo field. Both must agree for
-            // ReloadResources to change the language.
-            var ResourceSet = ResourceManager.GetResourceSet(CultureInfo.CurrentCulture, true, true);
+            // Uses the CultureInfo field, so ReloadResources changes the language whatever the
+            // thread's culture.
+            var ResourceSet = ResourceManager.GetResourceSet(this.CultureInfo, true, true);
 
             foreach (System.Collections.DictionaryEntry Resources in ResourceSet)
             {
