@@ -148,6 +148,17 @@ namespace IO_RS485.Tests
             Assert.Equal("The password is 1 to 15 letters or digits, the same in both boxes", App.OnUi(() => Errors.GetError(App.Find<Control>("LoginPasswordL"))));
             Assert.Equal("", App.Status);
             Assert.False(App.Connected);
+
+            // RS485 with no baud rate chosen: the error as for a failed open, and no attempt.
+            App.OnUi(() =>
+            {
+                App.Find<TabControl>("ConnectionTypeTC").SelectedIndex = 0;
+                App.Find<ComboBox>("BaudrateCB").SelectedIndex = -1;
+                App.Find<Control>("LoginPasswordTB").Text = "1234";
+                App.Find<Button>("ConnectB").PerformClick();
+            });
+            App.WaitForStatus("null");
+            Assert.False(App.Connected);
         }
 
         [Fact]

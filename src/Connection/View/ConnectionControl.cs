@@ -144,9 +144,18 @@ namespace IO_RS485.Connection.View
                     RS485Controller = RS485Controller.Instance;
                     RS485Controller.InitBaseController(IORS485Form, CultureInfo);
                     // The port settings are fixed at no parity, 8 data bits and 1 stop bit.
-                    // int.Parse throws if no baud rate is selected, because SelectedItem is then
-                    // null.
-                    RS485Controller.RS485Port = new System.IO.Ports.SerialPort((string)COMPortCB.SelectedItem, int.Parse((string)BaudrateCB.SelectedItem), System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One);
+                    // Without a port or a baud rate selected, SelectedItem is null and this
+                    // throws; that is reported like a failed open, and nothing is opened.
+                    try
+                    {
+                        RS485Controller.RS485Port = new System.IO.Ports.SerialPort((string)COMPortCB.SelectedItem, int.Parse((string)BaudrateCB.SelectedItem), System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One);
+                    }
+                    catch (Exception EX)
+                    {
+                        CommunicationLogController.AddLog(0, string.Format("{0}: {1}", EX.Source, EX.Message), true);
+                        IORS485Form.StateChangedEventCallback(EX.Message);
+                        return;
+                    }
                     
                     BaseController = RS485Controller;
                     CommunicationLogController.AddLog(1, string.Format("{0}: {1}, {2}: {3}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RS485Port", CultureInfo), (string)COMPortCB.SelectedItem, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("Baudrate", CultureInfo), (string)BaudrateCB.SelectedItem), true);
