@@ -128,6 +128,15 @@ namespace IO_RS485.Tests
                 Assert.All(new[] { 30, 31, 0, 1 }, Input => Assert.InRange(Device.Counter(Input), 200000u, 200100u));
                 Assert.All(new[] { 2, 29 }, Input => Assert.True(Device.Counter(Input) < 1000));
                 Assert.InRange(Device.Counter(4), 100000u, 100100u);
+
+                // An emptied range box writes no counter, and the write ends as failed.
+                Assert.Equal("Write failed", Write(() =>
+                {
+                    Find<CheckBox>("InputCHB").Checked = true;
+                    Find<ComboBox>("InputFromCB").Text = "";
+                    Find<NumericUpDown>("InputValueNUD").Value = 300000;
+                }));
+                Assert.All(Enumerable.Range(0, 32), Input => Assert.True(Device.Counter(Input) < 300000));
             }
         }
 

@@ -320,9 +320,12 @@ namespace IO_RS485.Forms.View
                     case RegisterControlStates.IDLE:
                         Thread.Sleep(IDLE_PERIOD);
                         // Rechecked after the sleep so that a WRITE or DISCONNECTED set during the
-                        // pause is not overwritten by READ.
-                        if (RegisterControlState == RegisterControlStates.IDLE)
-                            RegisterControlState = RegisterControlStates.READ;
+                        // pause is not overwritten by READ; under the lock a write takes IDLE with.
+                        lock (this)
+                        {
+                            if (RegisterControlState == RegisterControlStates.IDLE)
+                                RegisterControlState = RegisterControlStates.READ;
+                        }
                         break;
 
                     case RegisterControlStates.READ:
@@ -334,7 +337,9 @@ namespace IO_RS485.Forms.View
                             // would mix into the new reading.
                             if (ReadType == ReadTypes.PERIODIC)
                             {
-                                if (Register.ReadInterval > 0)
+                                // Every register of a block with a periodic one, since the
+                                // whole block is read (see below).
+                                if (RegisterList.Any(x => x.BlockNumber == Register.BlockNumber && x.ReadInterval > 0))
                                 {
                                     Register.Value = 0;
                                     Register.ValueBCD = new StringBuilder();
@@ -386,6 +391,7 @@ namespace IO_RS485.Forms.View
                             }
 
                             int Size = 0;
+                            error = false;
                             foreach (var Register in RegisterGroup)
                             {
                                 // A block number of 0 leaves Size at 0, so the whole group is
@@ -394,10 +400,9 @@ namespace IO_RS485.Forms.View
                                 {
                                     break;
                                 }
-                                // In a periodic read, one register with ReadInterval 0 causes the
-                                // entire group to be skipped, even if other registers in it are
-                                // periodic.
-                                if (ReadType == ReadTypes.PERIODIC && Register.ReadInterval == 0)
+                                // In a periodic read, a group is skipped only when none of its
+                                // registers is periodic; a mixed group is read whole.
+                                if (ReadType == ReadTypes.PERIODIC && RegisterGroup.All(x => x.ReadInterval == 0))
                                 {
                                     IORS485Form.ProgressbarPerformStep();
                                     Thread.Sleep(1);
@@ -469,7 +474,7 @@ namespace IO_RS485.Forms.View
                                                 else
                                                     Register.Value |= BaseController.Response[SizeCnt] << 8 | BaseController.Response[SizeCnt + 1];
 
-                                                CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValuePart", CultureInfo), Register.ValueBCD), false);
+                                                CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValuePart", CultureInfo), BaseController.Response[SizeCnt] << 8 | BaseController.Response[SizeCnt + 1]), false);
                                             }
 
                                             // Advances by one register even when a part could not
@@ -496,9 +501,8 @@ namespace IO_RS485.Forms.View
                             }
 
                             // The read error is reported per group, and the message names the
-                            // first and last register of the block. The flag is never cleared
-                            // inside the cycle, so once a request fails, every later group in the
-                            // same cycle is reported as failed too.
+                            // first and last register of the block. The flag is cleared for each
+                            // group, so only the groups whose request failed are reported.
                             if (error)
                             {
                                 CommunicationLogController.AddLog(0, string.Format("{0} from {1} to {2}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterReadError", CultureInfo), RegisterGroup[0].RegisterName, RegisterGroup[RegisterGroup.Count - 1].RegisterName), true);
@@ -519,7 +523,8 @@ namespace IO_RS485.Forms.View
                                 {
                                     var regTemp = groupedRegister.Find(x => x.RegisterName == RegisterList[Idx].RegisterName);
                                     // In a periodic read, registers with ReadInterval 0 keep their
-                                    // entry and the values from the last full read.
+                                    // entry and, unless a periodic register shares their block, the
+                                    // values from the last full read.
                                     if (!(ReadType == ReadTypes.PERIODIC && RegisterList[Idx].ReadInterval == 0))
                                     {
                                         if (regTemp != null)
@@ -757,8 +762,11 @@ namespace IO_RS485.Forms.View
             Int32 commandCount = 0;
 
             // Waits only for IDLE, so a write begins between read cycles and never in the middle
-            // of one.
-            SpinWait.SpinUntil(() => RegisterControlState == RegisterControlStates.IDLE);
+            // of one. The worker alone waits, and takes IDLE for the write under the lock the read
+            // loop leaves IDLE with; the rerun on the UI thread must not wait, since a read may be
+            // waiting for the UI thread.
+            if (this.InvokeRequired)
+                SpinWait.SpinUntil(() => { lock (this) { if (RegisterControlState != RegisterControlStates.IDLE) return false; RegisterControlState = RegisterControlStates.WRITE; return true; } });
 
             if (this.InvokeRequired)
             {
@@ -767,8 +775,8 @@ namespace IO_RS485.Forms.View
             else
             {
                 WriteStatusL.Text = "";
-                // Setting WRITE right away keeps the read loop, which leaves IDLE after its pause,
-                // from starting a read alongside the write.
+                // The worker has set WRITE already, which keeps the read loop from starting a read
+                // alongside the write.
                 RegisterControlState = RegisterControlStates.WRITE;
                 IORS485Form.StateChangedEventCallback("RegisterWrite");
 
@@ -1106,8 +1114,17 @@ namespace IO_RS485.Forms.View
                             default:
                                 // Writes the same counter value to every input inside the chosen
                                 // From–To range. The aggregate state registers are never written.
-                                if (!InputInInterval(Register.RegisterName))
+                                // A range box without a valid input number fails the write.
+                                try
+                                {
+                                    if (!InputInInterval(Register.RegisterName))
+                                        break;
+                                }
+                                catch (Exception)
+                                {
+                                    error = false;
                                     break;
+                                }
 
                                 IORS485Form.ProgressbarPerformStep();
 
@@ -1199,10 +1216,9 @@ namespace IO_RS485.Forms.View
 
                                         if (RegisterAddress.AddressType == RegisterAddress.AddressTypes.HIGH)
                                         {
-                                            // The 16-bit packed value shifted right by 16 is
-                                            // always 0, so HIGH addresses of the password register
-                                            // receive 0.
-                                            if (BaseController.SendAndReceiveCommand(GetWriteCommand(RegisterAddress, value >> 16)))
+                                            // Every address holds two characters in 16 bits, so a
+                                            // HIGH address gets the packed value as it is.
+                                            if (BaseController.SendAndReceiveCommand(GetWriteCommand(RegisterAddress, value)))
                                             {
                                                 Console.WriteLine("Success write");
                                             }
@@ -1373,12 +1389,15 @@ namespace IO_RS485.Forms.View
         }
 
         /// <summary>
-        /// Parses the number after "IN" and checks it against the chosen range. Both combo boxes
-        /// must contain numbers, or parsing throws.
+        /// Parses the number after "IN" and checks it against the chosen range; a name without a
+        /// number is no input of the range. Both combo boxes must contain numbers, or parsing
+        /// throws.
         /// </summary>
         private Boolean InputInInterval(string InputName)
         {
-            int InputNumb = Int32.Parse(InputName.Substring(2));
+            int InputNumb;
+            if (!Int32.TryParse(InputName.Substring(2), out InputNumb))
+                return false;
             int InputFrom, InputTo;
 
             InputFrom = int.Parse(InputFromCB.Text);
