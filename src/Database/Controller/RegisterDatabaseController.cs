@@ -45,6 +45,9 @@ namespace IO_RS485.Database.Controller
             }
             catch
             {
+                /* Closes the first connection, which may have opened. */
+                Connection.Close();
+
                 /* Initialises connection without password. */
                 Connection = new SQLiteConnection("Data Source=" + Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "Database", "RegistersDatabase.db")
                 + ";Version=3;Page Size=1024;");
