@@ -159,6 +159,7 @@ namespace IO_RS485.Tests
             });
             App.WaitForStatus("null");
             Assert.False(App.Connected);
+            App.OnUi(() => App.Find<ComboBox>("BaudrateCB").SelectedItem = "19200");
         }
 
         [Fact]

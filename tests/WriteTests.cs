@@ -19,9 +19,13 @@ namespace IO_RS485.Tests
             App.ClickMenu("ViewTSMI", "RegisterControlTSMI");
         }
 
+        /// <summary>
+        /// Leaves the input range as the first read preselects it, for the tests that check that.
+        /// </summary>
         public void Dispose()
         {
             App.Disconnect();
+            App.OnUi(() => Find<ComboBox>("InputFromCB").Text = Find<ComboBox>("InputToCB").Text = "0");
         }
 
         private T Find<T>(string Name) where T : Control
