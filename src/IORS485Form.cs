@@ -107,7 +107,7 @@ namespace IO_RS485
         /// </summary>
         private void IORS485FormClosing(object sender, FormClosingEventArgs e)
         {
-            RegisterControl.FomrClose = true;
+            RegisterControl.FormClose = true;
             RegisterControl.PasswordTextValidationDisable();
             e.Cancel = false;
         }

@@ -79,7 +79,7 @@ namespace IO_RS485.Tests
                     Find<ComboBox>("RS485BaudrateCB").Text = "96";
                     Find<CheckBox>("RS485ResponseDelayCHB").Checked = true;
                     Find<NumericUpDown>("RS485ResponseDelayNUD").Value = 25;
-                    Find<CheckBox>("RS485WathdogCHB").Checked = true;
+                    Find<CheckBox>("RS485WatchdogCHB").Checked = true;
                     Find<NumericUpDown>("RS485WatchdogNUD").Value = 40;
                     Find<CheckBox>("PasswordCHB").Checked = true;
                     Find<Control>("PasswordWriteTB").Text = Find<Control>("PasswordWriteAgainTB").Text = "abcd";

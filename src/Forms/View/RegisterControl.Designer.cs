@@ -51,7 +51,7 @@ namespace IO_RS485.Forms.View
             this.InputFromCB = new System.Windows.Forms.ComboBox();
             this.label5 = new System.Windows.Forms.Label();
             this.InputToCB = new System.Windows.Forms.ComboBox();
-            this.RS485WathdogCHB = new System.Windows.Forms.CheckBox();
+            this.RS485WatchdogCHB = new System.Windows.Forms.CheckBox();
             this.RS485ResponseDelayCHB = new System.Windows.Forms.CheckBox();
             this.RS485BaudrateCHB = new System.Windows.Forms.CheckBox();
             this.DeviceAddressCHB = new System.Windows.Forms.CheckBox();
@@ -419,7 +419,7 @@ namespace IO_RS485.Forms.View
             this.WriteRegisterTLP.Controls.Add(this.ValueL, 3, 0);
             this.WriteRegisterTLP.Controls.Add(this.InputWriteL, 1, 7);
             this.WriteRegisterTLP.Controls.Add(this.flowLayoutPanelExtend1, 2, 7);
-            this.WriteRegisterTLP.Controls.Add(this.RS485WathdogCHB, 0, 5);
+            this.WriteRegisterTLP.Controls.Add(this.RS485WatchdogCHB, 0, 5);
             this.WriteRegisterTLP.Controls.Add(this.RS485ResponseDelayCHB, 0, 4);
             this.WriteRegisterTLP.Controls.Add(this.RS485BaudrateCHB, 0, 3);
             this.WriteRegisterTLP.Controls.Add(this.DeviceAddressCHB, 0, 2);
@@ -554,17 +554,17 @@ namespace IO_RS485.Forms.View
             this.InputToCB.Size = new System.Drawing.Size(61, 21);
             this.InputToCB.TabIndex = 2;
             // 
-            // RS485WathdogCHB
+            // RS485WatchdogCHB
             // 
-            this.RS485WathdogCHB.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.RS485WatchdogCHB.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.RS485WathdogCHB.AutoSize = true;
-            this.RS485WathdogCHB.Location = new System.Drawing.Point(10, 147);
-            this.RS485WathdogCHB.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
-            this.RS485WathdogCHB.Name = "RS485WathdogCHB";
-            this.RS485WathdogCHB.Size = new System.Drawing.Size(15, 18);
-            this.RS485WathdogCHB.TabIndex = 13;
-            this.RS485WathdogCHB.UseVisualStyleBackColor = true;
+            this.RS485WatchdogCHB.AutoSize = true;
+            this.RS485WatchdogCHB.Location = new System.Drawing.Point(10, 147);
+            this.RS485WatchdogCHB.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.RS485WatchdogCHB.Name = "RS485WatchdogCHB";
+            this.RS485WatchdogCHB.Size = new System.Drawing.Size(15, 18);
+            this.RS485WatchdogCHB.TabIndex = 13;
+            this.RS485WatchdogCHB.UseVisualStyleBackColor = true;
             // 
             // RS485ResponseDelayCHB
             // 
@@ -982,7 +982,7 @@ namespace IO_RS485.Forms.View
         private System.Windows.Forms.Label DeviceAddressWriteL;
         private System.Windows.Forms.CheckBox DeviceAddressCHB;
         private System.Windows.Forms.CheckBox RS485ResponseDelayCHB;
-        private System.Windows.Forms.CheckBox RS485WathdogCHB;
+        private System.Windows.Forms.CheckBox RS485WatchdogCHB;
         private System.Windows.Forms.NumericUpDown DeviceAddressNUD;
         private System.Windows.Forms.ComboBox RS485BaudrateCB;
         private System.Windows.Forms.CheckBox InputCHB;

@@ -75,7 +75,7 @@ namespace IO_RS485.Forms.View
         /// While true, password validation does not cancel focus changes. This lets the form close
         /// with an invalid password still typed in a box.
         /// </summary>
-        public Boolean FomrClose { get; set; }
+        public Boolean FormClose { get; set; }
 
         private IORS485Form IORS485Form;
         private CultureInfo CultureInfo;
@@ -1022,7 +1022,7 @@ namespace IO_RS485.Forms.View
                             }
                         }
                     }
-                    else if (RS485WathdogCHB.Checked && Register.RegisterName == "RS485Watchdog")
+                    else if (RS485WatchdogCHB.Checked && Register.RegisterName == "RS485Watchdog")
                     {
                         IORS485Form.ProgressbarPerformStep();
 
@@ -1353,14 +1353,14 @@ namespace IO_RS485.Forms.View
 
         /// <summary>
         /// Accepts 1 to 15 ASCII letters and digits. An empty box is allowed, and so is any text
-        /// while FomrClose is set.
+        /// while FormClose is set.
         /// </summary>
         private void PasswordTextValidate(object sender, CancelEventArgs e)
         {
             Regex regex = new Regex("^[a-zA-Z0-9]+$");
 
             if ((!regex.IsMatch(((TextBox)sender).Text) || ((TextBox)sender).Text.Length > 15)
-                    && ((TextBox)sender).Text != "" && !FomrClose)
+                    && ((TextBox)sender).Text != "" && !FormClose)
             {
                 e.Cancel = true;
                 ResourceManager r = new ResourceManager("IO_RS485.Language.Error.Error", Assembly);
@@ -1377,7 +1377,7 @@ namespace IO_RS485.Forms.View
         private Boolean PasswordValidating()
         {
             if (PasswordWriteTB.Text != PasswordWriteAgainTB.Text ||
-                   (PasswordWriteTB.Text.Length > 15 && PasswordWriteTB.Text != "" && !FomrClose))
+                   (PasswordWriteTB.Text.Length > 15 && PasswordWriteTB.Text != "" && !FormClose))
             {
                 ResourceManager r = new ResourceManager("IO_RS485.Language.Error.Error", Assembly);
                 var errorMsg = r.GetString("PasswordFormatError", CultureInfo);
