@@ -99,8 +99,8 @@ namespace IO_RS485.Database.Controller
 
                     // An empty column still yields one item, so a register with no addresses gets
                     // a single -1 in its list.
-                    foreach (String AddresIDName in SqlDataReader["AddressID"].ToString().Split(';'))
-                        Register.AddressIDList.Add(Int32.TryParse(AddresIDName, out Result) ? Result : -1);
+                    foreach (String AddressIDName in SqlDataReader["AddressID"].ToString().Split(';'))
+                        Register.AddressIDList.Add(Int32.TryParse(AddressIDName, out Result) ? Result : -1);
 
                     foreach (String AccessIDName in SqlDataReader["AccessID"].ToString().Split(';'))
                         Register.AccessIDList.Add(Int32.TryParse(AccessIDName, out Result) ? Result : -1);

@@ -51,8 +51,8 @@ namespace IO_RS485.Forms.View
             Assembly = Assembly.Load("IO_RS485");
             ResourceManager = new ResourceManager("IO_RS485.Language.MainForm.MainForm", Assembly);
 
-            var _reseSet = ResourceManager.GetResourceSet(this.CultureInfo, true, true);
-            foreach (System.Collections.DictionaryEntry _entry in _reseSet)
+            var _resourceSet = ResourceManager.GetResourceSet(this.CultureInfo, true, true);
+            foreach (System.Collections.DictionaryEntry _entry in _resourceSet)
             {
                 foreach (Control _control in InputControlItems)
                 {
