@@ -64,7 +64,6 @@ namespace IO_RS485.Connection.Controller
 		/// </summary>
 		public void RS485HandlerMethod ()
 		{
-			byte Byte;
 			int RecBufferCountTotal, RecBufferCount, Counter;
             bool RecResponseSuccess;
             byte[] RecBuffer;
@@ -82,7 +81,7 @@ namespace IO_RS485.Connection.Controller
 
                             RS485Port.Open();
 
-                            while (RS485Port.BytesToRead != 0) Byte = (byte)RS485Port.ReadByte();
+                            while (RS485Port.BytesToRead != 0) RS485Port.ReadByte();
 
                             // Both control lines are held low after opening and after a failed
                             // close.
@@ -210,7 +209,7 @@ namespace IO_RS485.Connection.Controller
                     case ConnectionStatusEnum.FlushRecBuffer:
                         try
                         {
-                            while (RS485Port.BytesToRead != 0) Byte = (byte)RS485Port.ReadByte();
+                            while (RS485Port.BytesToRead != 0) RS485Port.ReadByte();
                             ConnectionStatus = ConnectionStatusEnum.Ready;
                         }
                         // Exceptionhandling
