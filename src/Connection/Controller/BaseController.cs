@@ -1,4 +1,5 @@
 using IO_RS485.Log.Controller;
+using IO_RS485.Log.Model;
 using IO_RS485.SQLite;
 using System;
 using System.Globalization;
@@ -237,7 +238,7 @@ namespace IO_RS485.Connection.Controller
 				break;
 			}
 			// Only failures are logged; OK returns silently.
-			if (ExitStatus != ParseResponseResultEnum.OK) CommunicationLogController.AddLog(0, string.Format("{0} {1}", ResourceManager.GetString("ParseError", CultureInfo), ExitStatus), true);
+			if (ExitStatus != ParseResponseResultEnum.OK) CommunicationLogController.AddLog(LogType.LogTypeEnum.Error, string.Format("{0} {1}", ResourceManager.GetString("ParseError", CultureInfo), ExitStatus), true);
 
 			return ExitStatus;
 		}

@@ -1,4 +1,5 @@
 using IO_RS485.Connection.Controller;
+using IO_RS485.Log.Model;
 using System;
 using System.Globalization;
 using System.IO.Ports;
@@ -77,7 +78,7 @@ namespace IO_RS485.Connection.Controller
                     case ConnectionStatusEnum.Open:
                         try
                         {
-                            CommunicationLogController.AddLog(1, ResourceManager.GetString("RS485Open", CultureInfo), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, ResourceManager.GetString("RS485Open", CultureInfo), true);
 
                             RS485Port.Open();
 
@@ -93,7 +94,7 @@ namespace IO_RS485.Connection.Controller
                         // Exceptionhandling
                         catch (Exception EX)
                         {
-                            CommunicationLogController.AddLog(0, string.Format("{0}: {1}", EX.Source, EX.Message), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Error, string.Format("{0}: {1}", EX.Source, EX.Message), true);
                             ConnectionStatus = ConnectionStatusEnum.NotReady;
                             IORS485Form.StateChangedEventCallback(EX.Message);
                         }
@@ -103,7 +104,7 @@ namespace IO_RS485.Connection.Controller
                     case ConnectionStatusEnum.Close:
                         try
                         {
-                            CommunicationLogController.AddLog(1, ResourceManager.GetString("RS485Close", CultureInfo), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, ResourceManager.GetString("RS485Close", CultureInfo), true);
 
                             RS485Port.Close();
                             ConnectionStatus = ConnectionStatusEnum.NotReady;
@@ -111,7 +112,7 @@ namespace IO_RS485.Connection.Controller
                         // Exceptionhandling
                         catch (Exception EX)
                         {
-                            CommunicationLogController.AddLog(0, string.Format("{0}: {1}", EX.Source, EX.Message), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Error, string.Format("{0}: {1}", EX.Source, EX.Message), true);
                             RS485Port.DtrEnable = false;
                             RS485Port.RtsEnable = false;
                             ConnectionStatus = ConnectionStatusEnum.Ready;
@@ -122,7 +123,7 @@ namespace IO_RS485.Connection.Controller
                     case ConnectionStatusEnum.SendCommand:
                         try
                         {
-                            CommunicationLogController.AddLog(2, Command, true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.SentFrame, Command, true);
 
                             RS485Port.Write(Command, 0, Command.Length);
                             ConnectionStatus = ConnectionStatusEnum.Ready;
@@ -130,12 +131,12 @@ namespace IO_RS485.Connection.Controller
                         // Exceptionhandling
                         catch (TimeoutException)
                         {
-                            CommunicationLogController.AddLog(0, string.Format("{0}", ResourceManager.GetString("SendTimeoutError", CultureInfo)), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Error, string.Format("{0}", ResourceManager.GetString("SendTimeoutError", CultureInfo)), true);
                             ConnectionStatus = ConnectionStatusEnum.SendTimeout;
                         }
                         catch (Exception EX)
                         {
-                            CommunicationLogController.AddLog(0, string.Format("{0}: {1}", EX.Source, EX.Message), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Error, string.Format("{0}: {1}", EX.Source, EX.Message), true);
                             ConnectionStatus = ConnectionStatusEnum.NotReady;
                         }
                         break;
@@ -171,7 +172,7 @@ namespace IO_RS485.Connection.Controller
                                     {
                                         RecResponseSuccess = true;
 
-                                        CommunicationLogController.AddLog(3, Response, true);
+                                        CommunicationLogController.AddLog(LogType.LogTypeEnum.ReceivedFrame, Response, true);
 
                                         break;
                                     }
@@ -195,12 +196,12 @@ namespace IO_RS485.Connection.Controller
                         // Exceptionhandling
                         catch (TimeoutException)
                         {
-                            CommunicationLogController.AddLog(0, string.Format("{0}", ResourceManager.GetString("ResponseTimeoutError", CultureInfo)), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Error, string.Format("{0}", ResourceManager.GetString("ResponseTimeoutError", CultureInfo)), true);
                             ConnectionStatus = ConnectionStatusEnum.RecTimeout;
                         }
                         catch (Exception EX)
                         {
-                            CommunicationLogController.AddLog(0, string.Format("{0}: {1}", EX.Source, EX.Message), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Error, string.Format("{0}: {1}", EX.Source, EX.Message), true);
                             ConnectionStatus = ConnectionStatusEnum.NotReady;
                         }
                         break;

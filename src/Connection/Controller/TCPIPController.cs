@@ -1,4 +1,5 @@
 using IO_RS485.Connection.Controller;
+using IO_RS485.Log.Model;
 using System;
 using System.Globalization;
 using System.Net.Sockets;
@@ -88,7 +89,7 @@ namespace IO_RS485.Connection.Controller
                     case ConnectionStatusEnum.Open:
                         try
                         {
-                            CommunicationLogController.AddLog(1, ResourceManager.GetString("TCPIPOpen", CultureInfo), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, ResourceManager.GetString("TCPIPOpen", CultureInfo), true);
 
                             RecBuffer = new byte[MAX_BUFFER_SIZE];
                             // Port is parsed on each open, so a non-numeric value ends up in the
@@ -102,7 +103,7 @@ namespace IO_RS485.Connection.Controller
                         // Exceptionhandling
                         catch (Exception EX)
                         {
-                            CommunicationLogController.AddLog(0, string.Format("{0}: {1}", EX.Source, EX.Message), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Error, string.Format("{0}: {1}", EX.Source, EX.Message), true);
                             ConnectionStatus = ConnectionStatusEnum.NotReady;
                             IORS485Form.StateChangedEventCallback(EX.Message);
                         }
@@ -112,7 +113,7 @@ namespace IO_RS485.Connection.Controller
                     case ConnectionStatusEnum.Close:
                         try
                         {
-                            CommunicationLogController.AddLog(1, ResourceManager.GetString("TCPIPClose", CultureInfo), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, ResourceManager.GetString("TCPIPClose", CultureInfo), true);
 
                             TCPIPSocket.Close();
 
@@ -121,7 +122,7 @@ namespace IO_RS485.Connection.Controller
                         // Exceptionhandling
                         catch (Exception EX)
                         {
-                            CommunicationLogController.AddLog(0, string.Format("{0}: {1}", EX.Source, EX.Message), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Error, string.Format("{0}: {1}", EX.Source, EX.Message), true);
                             // A failed close keeps the connection usable as Ready.
                             ConnectionStatus = ConnectionStatusEnum.Ready;
                         }
@@ -131,7 +132,7 @@ namespace IO_RS485.Connection.Controller
                     case ConnectionStatusEnum.SendCommand:
                         try
                         {
-                            CommunicationLogController.AddLog(2, Command, true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.SentFrame, Command, true);
                             
                             // The receive timeout value is also used for sends.
                             TCPIPSocket.SendTimeout = RecResponseTimeout;
@@ -142,12 +143,12 @@ namespace IO_RS485.Connection.Controller
                         // Exceptionhandling: a socket reports a send timeout as TimedOut.
                         catch (SocketException SEX) when (SEX.SocketErrorCode == SocketError.TimedOut)
                         {
-                            CommunicationLogController.AddLog(0, string.Format("{0}", ResourceManager.GetString("SendTimeoutError", CultureInfo)), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Error, string.Format("{0}", ResourceManager.GetString("SendTimeoutError", CultureInfo)), true);
                             ConnectionStatus = ConnectionStatusEnum.SendTimeout;
                         }
                         catch (Exception EX)
                         {
-                            CommunicationLogController.AddLog(0, string.Format("{0}: {1}", EX.Source, EX.Message), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Error, string.Format("{0}: {1}", EX.Source, EX.Message), true);
                             ConnectionStatus = ConnectionStatusEnum.NotReady;
                         }
                         break;
@@ -188,7 +189,7 @@ namespace IO_RS485.Connection.Controller
                                             {
                                                 RecResponseSuccess = true;
 
-                                                CommunicationLogController.AddLog(3, Response, true);
+                                                CommunicationLogController.AddLog(LogType.LogTypeEnum.ReceivedFrame, Response, true);
 
                                                 break;
                                             }
@@ -219,14 +220,14 @@ namespace IO_RS485.Connection.Controller
                         // Exceptionhandling
                         catch (TimeoutException)
                         {
-                            CommunicationLogController.AddLog(0, string.Format("{0}", ResourceManager.GetString("ResponseTimeoutError", CultureInfo)), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Error, string.Format("{0}", ResourceManager.GetString("ResponseTimeoutError", CultureInfo)), true);
                             ConnectionStatus = ConnectionStatusEnum.RecTimeout;
 
                             break;
                         }
                         catch (Exception EX)
                         {
-                            CommunicationLogController.AddLog(0, string.Format("{0}: {1}", EX.Source, EX.Message), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Error, string.Format("{0}: {1}", EX.Source, EX.Message), true);
                             ConnectionStatus = ConnectionStatusEnum.NotReady;
                         }
                         break;

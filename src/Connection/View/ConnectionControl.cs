@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using IO_RS485.Connection.Controller;
 using IO_RS485.Log.Controller;
+using IO_RS485.Log.Model;
 using IO_RS485.Settings.Controller;
 using IO_RS485.Utils;
 
@@ -152,13 +153,13 @@ namespace IO_RS485.Connection.View
                     }
                     catch (Exception EX)
                     {
-                        CommunicationLogController.AddLog(0, string.Format("{0}: {1}", EX.Source, EX.Message), true);
+                        CommunicationLogController.AddLog(LogType.LogTypeEnum.Error, string.Format("{0}: {1}", EX.Source, EX.Message), true);
                         IORS485Form.StateChangedEventCallback(EX.Message);
                         return;
                     }
                     
                     BaseController = RS485Controller;
-                    CommunicationLogController.AddLog(1, string.Format("{0}: {1}, {2}: {3}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RS485Port", CultureInfo), (string)COMPortCB.SelectedItem, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("Baudrate", CultureInfo), (string)BaudrateCB.SelectedItem), true);
+                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}, {2}: {3}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RS485Port", CultureInfo), (string)COMPortCB.SelectedItem, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("Baudrate", CultureInfo), (string)BaudrateCB.SelectedItem), true);
                 }
                 else
                 {
@@ -169,7 +170,7 @@ namespace IO_RS485.Connection.View
                     TCPIPController.Port = PortTB.Text;
 
                     BaseController = TCPIPController;
-                    CommunicationLogController.AddLog(1, string.Format("{0}: {1}, {2}: {3}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("TCPIPAddress", CultureInfo), IPAddressTB.Text, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("Port", CultureInfo), PortTB.Text), true);
+                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}, {2}: {3}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("TCPIPAddress", CultureInfo), IPAddressTB.Text, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("Port", CultureInfo), PortTB.Text), true);
                 }
 
                 // Setting Open hands the connect attempt to the controller. This loop blocks the

@@ -5,6 +5,7 @@ using IO_RS485.Database.Model;
 using IO_RS485.Extends;
 using IO_RS485.Forms.Model;
 using IO_RS485.Log.Controller;
+using IO_RS485.Log.Model;
 using IO_RS485.SQLite;
 using IO_RS485.Utils;
 using System;
@@ -439,7 +440,7 @@ namespace IO_RS485.Forms.View
                                     {
                                         foreach (var RegisterAddress in Register.AddressList)
                                         {
-                                            CommunicationLogController.AddLog(1, RegisterAddress.ToString(), false);
+                                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, RegisterAddress.ToString(), false);
 
                                             // Addresses 1 to 19 are kept as text in ValueBCD. All
                                             // other addresses are combined numerically into Value.
@@ -451,8 +452,8 @@ namespace IO_RS485.Forms.View
                                                     // Example: bytes 1 and 23 become "123", so a part
                                                     // can be one to six characters long.
                                                     var temp = BaseController.Response[SizeCnt].ToString() + BaseController.Response[SizeCnt + 1].ToString();
-                                                    CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValuePart", CultureInfo), BaseController.Response[SizeCnt] + BaseController.Response[SizeCnt + 1]), false);
-                                                    CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValuePart", CultureInfo), temp), false);
+                                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValuePart", CultureInfo), BaseController.Response[SizeCnt] + BaseController.Response[SizeCnt + 1]), false);
+                                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValuePart", CultureInfo), temp), false);
                                                     Register.Format = Register.FormatType.BCD;
                                                     Register.ValueBCD.Append(temp);
                                                 }
@@ -460,7 +461,7 @@ namespace IO_RS485.Forms.View
                                                 {
                                                     Register.Format = Register.FormatType.BCD;
                                                     Register.ValueBCD.Append(BaseController.Response[SizeCnt] + BaseController.Response[SizeCnt + 1]);
-                                                    CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValuePart", CultureInfo), BaseController.Response[SizeCnt] + BaseController.Response[SizeCnt + 1]), false);
+                                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValuePart", CultureInfo), BaseController.Response[SizeCnt] + BaseController.Response[SizeCnt + 1]), false);
                                                 }
                                             }
                                             else
@@ -474,7 +475,7 @@ namespace IO_RS485.Forms.View
                                                 else
                                                     Register.Value |= BaseController.Response[SizeCnt] << 8 | BaseController.Response[SizeCnt + 1];
 
-                                                CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValuePart", CultureInfo), BaseController.Response[SizeCnt] << 8 | BaseController.Response[SizeCnt + 1]), false);
+                                                CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValuePart", CultureInfo), BaseController.Response[SizeCnt] << 8 | BaseController.Response[SizeCnt + 1]), false);
                                             }
 
                                             // Advances by one register even when a part could not
@@ -484,9 +485,9 @@ namespace IO_RS485.Forms.View
                                         }
                                         
                                         if (Register.AddressList[0].Address >= 1 && Register.AddressList[0].Address <= 19)
-                                            CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValue", CultureInfo), Register.ValueBCD), false);
+                                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValue", CultureInfo), Register.ValueBCD), false);
                                         else
-                                            CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValue", CultureInfo), Register.Value), false);
+                                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValue", CultureInfo), Register.Value), false);
                                     }
                                     catch(Exception e)
                                     {
@@ -505,7 +506,7 @@ namespace IO_RS485.Forms.View
                             // group, so only the groups whose request failed are reported.
                             if (error)
                             {
-                                CommunicationLogController.AddLog(0, string.Format("{0} from {1} to {2}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterReadError", CultureInfo), RegisterGroup[0].RegisterName, RegisterGroup[RegisterGroup.Count - 1].RegisterName), true);
+                                CommunicationLogController.AddLog(LogType.LogTypeEnum.Error, string.Format("{0} from {1} to {2}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterReadError", CultureInfo), RegisterGroup[0].RegisterName, RegisterGroup[RegisterGroup.Count - 1].RegisterName), true);
                                 IORS485Form.StateChangedEventCallback("RegisterReadFail;" + RegisterGroup[0].RegisterName);
                             }
                             Thread.Sleep(1);
@@ -892,10 +893,10 @@ namespace IO_RS485.Forms.View
                     {
                         IORS485Form.ProgressbarPerformStep();
 
-                        CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterName", CultureInfo), Register.RegisterName), true);
+                        CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterName", CultureInfo), Register.RegisterName), true);
                         foreach (var RegisterAddress in Register.AddressList)
                         {
-                            CommunicationLogController.AddLog(1, RegisterAddress.ToString(), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, RegisterAddress.ToString(), true);
 
                             if (RegisterAddress.AddressType == RegisterAddress.AddressTypes.HIGH)
                             {
@@ -904,20 +905,20 @@ namespace IO_RS485.Forms.View
                                 // HIGH word.
                                 if (BaseController.SendAndReceiveCommand(GetWriteCommand(RegisterAddress, (int)(DeviceAddressNUD.Value) >> 16)))
                                 {
-                                    CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (DeviceAddressNUD.Value)), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (DeviceAddressNUD.Value)), true);
                                     Console.WriteLine("Success write");
                                 }
                                 else
                                 {
                                     error = false;
-                                    CommunicationLogController.AddLog(1, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
                                 }
                             }
                             else
                             {
                                 if (BaseController.SendAndReceiveCommand(GetWriteCommand(RegisterAddress, (int)(DeviceAddressNUD.Value) & 0xFFFF)))
                                 {
-                                    CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (DeviceAddressNUD.Value)), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (DeviceAddressNUD.Value)), true);
                                     Console.WriteLine("Success write");
                                     // The new slave address is used for all further frames only
                                     // after the low word is acknowledged. This keeps later
@@ -929,7 +930,7 @@ namespace IO_RS485.Forms.View
                                 else
                                 {
                                     error = false;
-                                    CommunicationLogController.AddLog(1, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
                                 }
                             }
 
@@ -943,10 +944,10 @@ namespace IO_RS485.Forms.View
                     {
                         IORS485Form.ProgressbarPerformStep();
 
-                        CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterName", CultureInfo), Register.RegisterName), true);
+                        CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterName", CultureInfo), Register.RegisterName), true);
                         foreach (var RegisterAddress in Register.AddressList)
                         {
-                            CommunicationLogController.AddLog(1, RegisterAddress.ToString(), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, RegisterAddress.ToString(), true);
 
                             if (RegisterAddress.AddressType == RegisterAddress.AddressTypes.HIGH)
                             {
@@ -954,25 +955,25 @@ namespace IO_RS485.Forms.View
                                 // is sent as 192 for 19200. Text that is not a number throws here.
                                 if (BaseController.SendAndReceiveCommand(GetWriteCommand(RegisterAddress, Int32.Parse(RS485BaudrateCB.Text) >> 16)))
                                 {
-                                    CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (RS485BaudrateCB.Text)), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (RS485BaudrateCB.Text)), true);
                                     Console.WriteLine("Success write");
                                 }
                                 else
                                 {
                                     error = false;
-                                    CommunicationLogController.AddLog(1, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
                                 }
                             }
                             else
                             {
                                 if (BaseController.SendAndReceiveCommand(GetWriteCommand(RegisterAddress, Int32.Parse(RS485BaudrateCB.Text) & 0xFFFF)))
                                 {
-                                    CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (RS485BaudrateCB.Text)), true); Console.WriteLine("Success write");
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (RS485BaudrateCB.Text)), true); Console.WriteLine("Success write");
                                 }
                                 else
                                 {
                                     error = false;
-                                    CommunicationLogController.AddLog(1, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
                                 }
                             }
                             if (!(error))
@@ -985,35 +986,35 @@ namespace IO_RS485.Forms.View
                     {
                         IORS485Form.ProgressbarPerformStep();
 
-                        CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterName", CultureInfo), Register.RegisterName), true);
+                        CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterName", CultureInfo), Register.RegisterName), true);
                         foreach (var RegisterAddress in Register.AddressList)
                         {
-                            CommunicationLogController.AddLog(1, RegisterAddress.ToString(), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, RegisterAddress.ToString(), true);
 
                             if (RegisterAddress.AddressType == RegisterAddress.AddressTypes.HIGH)
                             {
                                 if (BaseController.SendAndReceiveCommand(GetWriteCommand(RegisterAddress, (int)(RS485ResponseDelayNUD.Value) >> 16)))
                                 {
-                                    CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (RS485ResponseDelayNUD.Value)), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (RS485ResponseDelayNUD.Value)), true);
                                     Console.WriteLine("Success write");
                                 }
                                 else
                                 {
                                     error = false;
-                                    CommunicationLogController.AddLog(1, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
                                 }
                             }
                             else
                             {
                                 if (BaseController.SendAndReceiveCommand(GetWriteCommand(RegisterAddress, (int)(RS485ResponseDelayNUD.Value) & 0xFFFF)))
                                 {
-                                    CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (RS485ResponseDelayNUD.Value)), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (RS485ResponseDelayNUD.Value)), true);
                                     Console.WriteLine("Success write");
                                 }
                                 else
                                 {
                                     error = false;
-                                    CommunicationLogController.AddLog(1, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
                                 }
                             }
                             if (!(error))
@@ -1026,35 +1027,35 @@ namespace IO_RS485.Forms.View
                     {
                         IORS485Form.ProgressbarPerformStep();
 
-                        CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterName", CultureInfo), Register.RegisterName), true);
+                        CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterName", CultureInfo), Register.RegisterName), true);
                         foreach (var RegisterAddress in Register.AddressList)
                         {
-                            CommunicationLogController.AddLog(1, RegisterAddress.ToString(), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, RegisterAddress.ToString(), true);
 
                             if (RegisterAddress.AddressType == RegisterAddress.AddressTypes.HIGH)
                             {
                                 if (BaseController.SendAndReceiveCommand(GetWriteCommand(RegisterAddress, (int)(RS485WatchdogNUD.Value) >> 16)))
                                 {
-                                    CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (RS485WatchdogNUD.Value)), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (RS485WatchdogNUD.Value)), true);
                                     Console.WriteLine("Success write");
                                 }
                                 else
                                 {
                                     error = false;
-                                    CommunicationLogController.AddLog(1, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
                                 }
                             }
                             else
                             {
                                 if (BaseController.SendAndReceiveCommand(GetWriteCommand(RegisterAddress, (int)(RS485WatchdogNUD.Value) & 0xFFFF)))
                                 {
-                                    CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (RS485WatchdogNUD.Value)), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (RS485WatchdogNUD.Value)), true);
                                     Console.WriteLine("Success write");
                                 }
                                 else
                                 {
                                     error = false;
-                                    CommunicationLogController.AddLog(1, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
                                 }
                             }
                             if (!(error))
@@ -1067,35 +1068,35 @@ namespace IO_RS485.Forms.View
                     {
                         IORS485Form.ProgressbarPerformStep();
 
-                        CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterName", CultureInfo), Register.RegisterName), true);
+                        CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterName", CultureInfo), Register.RegisterName), true);
                         foreach (var RegisterAddress in Register.AddressList)
                         {
-                            CommunicationLogController.AddLog(1, RegisterAddress.ToString(), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, RegisterAddress.ToString(), true);
 
                             if (RegisterAddress.AddressType == RegisterAddress.AddressTypes.HIGH)
                             {
                                 if (BaseController.SendAndReceiveCommand(GetWriteCommand(RegisterAddress, (int)(SessionTimeoutNUD.Value) >> 16)))
                                 {
-                                    CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (SessionTimeoutNUD.Value)), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (SessionTimeoutNUD.Value)), true);
                                     Console.WriteLine("Success write");
                                 }
                                 else
                                 {
                                     error = false;
-                                    CommunicationLogController.AddLog(1, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
                                 }
                             }
                             else
                             {
                                 if (BaseController.SendAndReceiveCommand(GetWriteCommand(RegisterAddress, (int)(SessionTimeoutNUD.Value) & 0xFFFF)))
                                 {
-                                    CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (SessionTimeoutNUD.Value)), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (SessionTimeoutNUD.Value)), true);
                                     Console.WriteLine("Success write");
                                 }
                                 else
                                 {
                                     error = false;
-                                    CommunicationLogController.AddLog(1, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
                                 }
                             }
                             if (!(error))
@@ -1128,35 +1129,35 @@ namespace IO_RS485.Forms.View
 
                                 IORS485Form.ProgressbarPerformStep();
 
-                                CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterName", CultureInfo), Register.RegisterName), true);
+                                CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterName", CultureInfo), Register.RegisterName), true);
                                 foreach (var RegisterAddress in Register.AddressList)
                                 {
-                                    CommunicationLogController.AddLog(1, RegisterAddress.ToString(), true);
+                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, RegisterAddress.ToString(), true);
 
                                     if (RegisterAddress.AddressType == RegisterAddress.AddressTypes.HIGH)
                                     {
                                         if (BaseController.SendAndReceiveCommand(GetWriteCommand(RegisterAddress, (int)(InputValueNUD.Value) >> 16)))
                                         {
-                                            CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (InputValueNUD.Value)), true);
+                                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (InputValueNUD.Value)), true);
                                             Console.WriteLine("Success write");
                                         }
                                         else
                                         {
                                             error = false;
-                                            CommunicationLogController.AddLog(1, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
+                                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
                                         }
                                     }
                                     else
                                     {
                                         if (BaseController.SendAndReceiveCommand(GetWriteCommand(RegisterAddress, (int)(InputValueNUD.Value) & 0xFFFF)))
                                         {
-                                            CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (InputValueNUD.Value)), true);
+                                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteValuePart", CultureInfo), (InputValueNUD.Value)), true);
                                             Console.WriteLine("Success write");
                                         }
                                         else
                                         {
                                             error = false;
-                                            CommunicationLogController.AddLog(1, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
+                                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterWriteError", CultureInfo), true);
                                         }
                                     }
                                 }
@@ -1176,7 +1177,7 @@ namespace IO_RS485.Forms.View
 
                         if (error)
                         {
-                            CommunicationLogController.AddLog(1, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterName", CultureInfo), Register.RegisterName), true);
+                            CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterName", CultureInfo), Register.RegisterName), true);
                             // The password is sent twice: first from the first box, then from the
                             // confirmation box. The device receives both copies on the same
                             // register addresses.

@@ -32,15 +32,12 @@ namespace IO_RS485.Log.Controller
 
         private ConcurrentQueue<CommunicationLogModel> ViewLogs = new ConcurrentQueue<CommunicationLogModel>();
 
-        /// <summary>
-        /// Type: 0 error, 1 information, 2 sent frame, 3 received frame.
-        /// </summary>
-        public void AddLog(int Type, string Message, bool ShowInView)
+        public void AddLog(LogType.LogTypeEnum Type, string Message, bool ShowInView)
         {
             CommunicationLogModel Log = new CommunicationLogModel
             {
                 Time = DateTime.Now,
-                Type = new LogType((LogType.LogTypeEnum)Type),
+                Type = new LogType(Type),
                 Message = Message
             };
 
@@ -53,7 +50,7 @@ namespace IO_RS485.Log.Controller
         /// <summary>
         /// Logs a frame as hex bytes, e.g. "FE 03 00 01 00 09 C1 D3".
         /// </summary>
-        public void AddLog(int Type, byte[] Frame, bool ShowInView)
+        public void AddLog(LogType.LogTypeEnum Type, byte[] Frame, bool ShowInView)
         {
             AddLog(Type, BitConverter.ToString(Frame).Replace('-', ' '), ShowInView);
         }

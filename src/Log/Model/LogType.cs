@@ -3,7 +3,7 @@ using System.Drawing;
 namespace IO_RS485.Log.Model
 {
     /// <summary>
-    /// Type of a communication log entry; the numbers are those AddLog callers pass.
+    /// Type of a communication log entry.
     /// </summary>
     public class LogType : ILogType<LogType.LogTypeEnum>
     {
