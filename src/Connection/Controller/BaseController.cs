@@ -16,7 +16,7 @@ namespace IO_RS485.Connection.Controller
 	/// </summary>
 	public abstract class BaseController
 	{
-        #region Commands
+        #region Control Bytes
 
 		/// <summary>
 		/// Control bytes used by ReplaceSpecialChars to make frames readable in the log.
@@ -98,7 +98,7 @@ namespace IO_RS485.Connection.Controller
 		
 		#endregion
 
-		#region Constructor, original
+		#region Constructor
         /// <summary>
         /// Must run before any state other than NotReady is requested, since the handler threads
         /// log through these fields.

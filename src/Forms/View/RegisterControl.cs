@@ -51,7 +51,7 @@ namespace IO_RS485.Forms.View
         }
         #endregion
 
-        #region Constans
+        #region Constants
         /// <summary>
         /// Frames built here are eight bytes: six bytes of command followed by two bytes of CRC.
         /// </summary>
