@@ -451,11 +451,11 @@ namespace IO_RS485.Forms.View
                                                     // Concatenates the decimal text of the two bytes.
                                                     // Example: bytes 1 and 23 become "123", so a part
                                                     // can be one to six characters long.
-                                                    var temp = BaseController.Response[SizeCnt].ToString() + BaseController.Response[SizeCnt + 1].ToString();
+                                                    var valuePart = BaseController.Response[SizeCnt].ToString() + BaseController.Response[SizeCnt + 1].ToString();
                                                     CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValuePart", CultureInfo), BaseController.Response[SizeCnt] + BaseController.Response[SizeCnt + 1]), false);
-                                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValuePart", CultureInfo), temp), false);
+                                                    CommunicationLogController.AddLog(LogType.LogTypeEnum.Information, string.Format("{0}: {1}", new ResourceManager("IO_RS485.Language.Log.Log", Assembly).GetString("RegisterValuePart", CultureInfo), valuePart), false);
                                                     Register.Format = Register.FormatType.BCD;
-                                                    Register.ValueBCD.Append(temp);
+                                                    Register.ValueBCD.Append(valuePart);
                                                 }
                                                 else
                                                 {
@@ -522,15 +522,15 @@ namespace IO_RS485.Forms.View
                             {
                                 foreach(List<Register> groupedRegister in GroupedRegisters)
                                 {
-                                    var regTemp = groupedRegister.Find(x => x.RegisterName == RegisterList[Idx].RegisterName);
+                                    var readRegister = groupedRegister.Find(x => x.RegisterName == RegisterList[Idx].RegisterName);
                                     // In a periodic read, registers with ReadInterval 0 keep their
                                     // entry and, unless a periodic register shares their block, the
                                     // values from the last full read.
                                     if (!(ReadType == ReadTypes.PERIODIC && RegisterList[Idx].ReadInterval == 0))
                                     {
-                                        if (regTemp != null)
+                                        if (readRegister != null)
                                         {
-                                            RegisterList[Idx] = regTemp;
+                                            RegisterList[Idx] = readRegister;
                                             break;
                                         }
                                     }
@@ -850,7 +850,7 @@ namespace IO_RS485.Forms.View
                         if (index < password.Length)
                             value |= (ushort)password[index++];
                         else
-                            value |= (ushort)0;
+                            value |= 0;
 
                         // If any part of the login is refused, the whole write stops before any
                         // setting is sent.
@@ -1213,7 +1213,7 @@ namespace IO_RS485.Forms.View
                                         if (newPasswordIndex < newPassword.Length)
                                             value |= (ushort)newPassword[newPasswordIndex++];
                                         else
-                                            value |= (ushort)0;
+                                            value |= 0;
 
                                         if (RegisterAddress.AddressType == RegisterAddress.AddressTypes.HIGH)
                                         {
